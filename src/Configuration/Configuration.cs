@@ -34,12 +34,14 @@ namespace TagIt.Configuration
 
             try
             {
-                FileStream fileStream = new FileStream(ConfigurationFile, FileMode.Open, FileAccess.Read);
-
                 XmlDocument xmlConfiguration = new XmlDocument();
                 // External DTDs and entities named in the file are not fetched.
                 xmlConfiguration.XmlResolver = null;
-                xmlConfiguration.Load(fileStream);
+
+                using (FileStream fileStream = new FileStream(ConfigurationFile, FileMode.Open, FileAccess.Read))
+                {
+                    xmlConfiguration.Load(fileStream);
+                }
 
                 // Only key elements directly under a top-level root element are read.
                 XmlNodeList nodes = xmlConfiguration.SelectNodes("root/key");
@@ -67,9 +69,9 @@ namespace TagIt.Configuration
         /// <returns>Returns the Extracted expression.</returns>
         public static string ExtractExpression(string value)
         {
-            // Anchored at both ends, so only a value holding nothing but an optional @ and quote
-            // is emptied.
-            string rxExtractor = @"^@?\""?$""?";
+            // Anchored at both ends, so only a value holding nothing but an optional @ and two
+            // optional quotes is emptied.
+            string rxExtractor = @"^@?\""?""?$";
             return Regex.Replace(value, rxExtractor, string.Empty);
         }
 	}
