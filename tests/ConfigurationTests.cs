@@ -20,7 +20,7 @@ namespace TagIt.Tests
         }
 
         /// <summary>
-        /// Each key comes back with its @ and quotes removed.
+        /// Each key comes back with its @ and quotes removed, and the file can be written again after a load.
         /// </summary>
         [Fact]
         public void LoadRegexFromXmlReturnsEachKeyCleaned()
@@ -30,6 +30,7 @@ namespace TagIt.Tests
             Assert.Equal(2, customKeys.Count);
             Assert.Equal(@"\d{4}", customKeys["Year"]);
             Assert.Equal(string.Empty, customKeys["Empty"]);
+            Assert.Empty(Load(string.Empty));
         }
 
         /// <summary>
