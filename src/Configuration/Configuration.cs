@@ -19,7 +19,7 @@ namespace TagIt.Configuration
         {
             get
             {
-                return System.IO.Path.Combine(Application.StartupPath, "Configuration.xml");
+                return Path.Combine(Application.StartupPath, "Configuration.xml");
             }
         }
 
